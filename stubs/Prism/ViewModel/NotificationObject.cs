@@ -1,0 +1,23 @@
+// Stands in for Prism 4 (Microsoft.Practices.Prism), which cannot be installed here.
+using System.ComponentModel;
+
+namespace Microsoft.Practices.Prism.ViewModel
+{
+    /// <summary>
+    /// Base of objects whose property changes notify bindings.
+    /// </summary>
+    public abstract class NotificationObject : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raises PropertyChanged with the given property name.
+        /// </summary>
+        protected virtual void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+                handler(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+}
