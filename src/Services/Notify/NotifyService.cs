@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Windows;
 using System.Windows.Threading;
 using DotNet.Common.Enums;
 using DotNet.Common.IServices;
+using Microsoft.Win32;
 
 namespace DotNet.Common.Services.Notify
 {
@@ -80,14 +82,39 @@ namespace DotNet.Common.Services.Notify
             Confirm(message, warningClosed, title, notifyType, notifyIcon);
         }
 
+        /// <summary>
+        /// Non-modal: shows a countdown box that closes itself after interval seconds. Clicking OK
+        /// runs notifyAction, when given, and closes the box.
+        /// </summary>
         public void Notify(string message, int interval = 10, Action notifyAction=null)
         {
-            
+            var window = CreateCountdownDialogWindow(message, r =>
+            {
+                if (notifyAction != null)
+                    notifyAction();
+            }, "提示", NotifyType.OK, NotifyIcon.Alert, interval);
+            window.Show();
         }
 
+        /// <summary>
+        /// The user picks where to save a copy of fileSourcePath; an existing file there is
+        /// overwritten, the dialog having asked. Returns false, copying nothing, on cancel.
+        /// </summary>
         public bool SaveFileForUser(string title, string fileName, string fileExt, string fileSourcePath,
             string filter = "")
         {
+            var dialog = new SaveFileDialog
+            {
+                Title = title,
+                FileName = fileName,
+                DefaultExt = fileExt,
+                Filter = filter
+            };
+
+            if (dialog.ShowDialog(_rootOwner) != true)
+                return false;
+
+            File.Copy(fileSourcePath, dialog.FileName, true);
             return true;
         }
 
@@ -157,12 +184,12 @@ namespace DotNet.Common.Services.Notify
             // 10,000,000 ticks of 100 ns make one second.
             timer.Interval = new TimeSpan(10000000);
             timer.Start();
-            // Each tick shows the current value, then decrements. Starting at 3, the text reads 3,
-            // 2, 1, and the window closes on the third tick, about three seconds after creation.
+            // Each tick decrements, then shows the new value. Starting at 3, the text reads 3, 2,
+            // 1, and the window closes on the third tick, when the count reaches 0.
             timer.Tick += (s, r) =>
             {
-                mbc.DataContext = string.Format("{0} {1}", message, CountdownStrBySecond(countdownSecond));
                 countdownSecond--;
+                mbc.DataContext = string.Format("{0} {1}", message, CountdownStrBySecond(countdownSecond));
 
                 if (countdownSecond == 0)
                 {
