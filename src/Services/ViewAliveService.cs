@@ -81,9 +81,14 @@ namespace DotNet.Common.Services
                 ShowViewEvent(aliveView);
         }
 
+        /// <summary>
+        /// Raises ShowViewEvent with the view of that name; an unknown name raises nothing.
+        /// </summary>
         public void ShowView(string viewName)
         {
-
+            AliveView aliveView = FindView(viewName);
+            if (aliveView != null && ShowViewEvent != null)
+                ShowViewEvent(aliveView);
         }
 
         /// <summary>
