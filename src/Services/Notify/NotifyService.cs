@@ -88,12 +88,11 @@ namespace DotNet.Common.Services.Notify
         /// </summary>
         public void Notify(string message, int interval = 10, Action notifyAction=null)
         {
-            var window = CreateCountdownDialogWindow(message, r =>
+            CreateCountdownDialogWindow(message, r =>
             {
                 if (notifyAction != null)
                     notifyAction();
-            }, "提示", NotifyType.OK, NotifyIcon.Alert, interval);
-            window.Show();
+            }, "提示", NotifyType.OK, NotifyIcon.Alert, interval).Show();
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace Microsoft.Practices.Prism.ViewModel
         /// <summary>
         /// Raises PropertyChanged with the given property name.
         /// </summary>
-        protected virtual void RaisePropertyChanged(string propertyName)
+        protected void RaisePropertyChanged(string propertyName)
         {
             if (PropertyChanged != null)
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
