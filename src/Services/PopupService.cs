@@ -3,6 +3,7 @@ using Microsoft.Practices.Prism.Regions;
 using System.Windows;
 using System.Reflection;
 using System;
+using System.Linq;
 
 namespace DotNet.Common.Services
 {
@@ -59,18 +60,19 @@ namespace DotNet.Common.Services
         }
 
         /// <summary>
-        /// Closes every tracked window, then empties the tracking list.
+        /// Closes every tracked window, then drops those that closed; a singleton only hides and
+        /// stays tracked for reuse.
         /// </summary>
         public static void ClosePopup(this IRegionManager regionManager)
         {
             if (viewAliveService != null && viewAliveService.AliveWindowList != null)
             {
-                foreach (IWindow aliveView in viewAliveService.AliveWindowList)
+                foreach (IWindow aliveView in viewAliveService.AliveWindowList.ToArray())
                 {
                     if (aliveView != null)
                         aliveView.Close();
                 }
-                viewAliveService.AliveWindowList.Clear();
+                viewAliveService.AliveWindowList.RemoveAll(aliveView => aliveView == null || aliveView.IsClosed);
             }
         }
 
@@ -131,6 +133,7 @@ namespace DotNet.Common.Services
                 // Register before showing, because ShowDialog blocks until the dialog closes and
                 // lookups and ClosePopup must already see the window.
                 viewAliveService.AliveWindowList.Add(window);
+                window.Closed += (s, e) => viewAliveService.AliveWindowList.Remove(window);
 
                 if (isDialog)
                     window.ShowDialog();

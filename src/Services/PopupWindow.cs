@@ -98,7 +98,6 @@ namespace DotNet.Common.Services
         public void Close()
         {
             _window.Close();
-            IsClosed = true;
         }
 
         /// <summary>

@@ -183,6 +183,7 @@ namespace DotNet.Common.Services.Notify
             // 10,000,000 ticks of 100 ns make one second.
             timer.Interval = new TimeSpan(10000000);
             timer.Start();
+            window.Closed += (s, r) => timer.Stop();
             // Each tick decrements, then shows the new value. Starting at 3, the text reads 3, 2,
             // 1, and the window closes on the third tick, when the count reaches 0.
             timer.Tick += (s, r) =>
