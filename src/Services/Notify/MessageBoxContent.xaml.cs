@@ -106,7 +106,7 @@ namespace DotNet.Common.Services.Notify
         /// <summary>
         /// Does nothing when there are no subscribers.
         /// </summary>
-        private void RasieMsgBoxClick(NotifyResult notifyResult)
+        private void RaiseMsgBoxClick(NotifyResult notifyResult)
         {
             if (MessageBoxClick != null)
                 MessageBoxClick(this, notifyResult);
@@ -116,27 +116,27 @@ namespace DotNet.Common.Services.Notify
 
         private void BtnYes_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            RasieMsgBoxClick(NotifyResult.Yes);
+            RaiseMsgBoxClick(NotifyResult.Yes);
         }
 
         private void BtnNo_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            RasieMsgBoxClick(NotifyResult.No);
+            RaiseMsgBoxClick(NotifyResult.No);
         }
 
         private void BtnOK_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            RasieMsgBoxClick(NotifyResult.OK);
+            RaiseMsgBoxClick(NotifyResult.OK);
         }
 
         private void BtnCancel_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            RasieMsgBoxClick(NotifyResult.Cancel);
+            RaiseMsgBoxClick(NotifyResult.Cancel);
         }
 
         private void BtnModify_OnClick(object sender, System.Windows.RoutedEventArgs e)
         {
-            RasieMsgBoxClick(NotifyResult.Modify);
+            RaiseMsgBoxClick(NotifyResult.Modify);
         }
         #endregion
     }
