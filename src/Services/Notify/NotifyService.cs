@@ -180,8 +180,7 @@ namespace DotNet.Common.Services.Notify
             window.Content = mbc;
 
             DispatcherTimer timer = new DispatcherTimer();
-            // 10,000,000 ticks of 100 ns make one second.
-            timer.Interval = new TimeSpan(10000000);
+            timer.Interval = new TimeSpan(TimeSpan.TicksPerSecond);
             timer.Start();
             window.Closed += (s, r) => timer.Stop();
             // Each tick decrements, then shows the new value. Starting at 3, the text reads 3, 2,
