@@ -13,8 +13,7 @@ namespace DotNet.Common.Services
         /// </summary>
         public IWindow CreateWindow()
         {
-            IWindow popupWindow = new PopupWindow();
-            return popupWindow;
+            return new PopupWindow();
         }
     }
 }
