@@ -67,12 +67,12 @@ namespace DotNet.Common.Services
         {
             if (viewAliveService != null && viewAliveService.AliveWindowList != null)
             {
-                foreach (IWindow aliveView in viewAliveService.AliveWindowList.ToArray())
+                foreach (IWindow aliveWindow in viewAliveService.AliveWindowList.ToArray())
                 {
-                    if (aliveView != null)
-                        aliveView.Close();
+                    if (aliveWindow != null)
+                        aliveWindow.Close();
                 }
-                viewAliveService.AliveWindowList.RemoveAll(aliveView => aliveView == null || aliveView.IsClosed);
+                viewAliveService.AliveWindowList.RemoveAll(aliveWindow => aliveWindow == null || aliveWindow.IsClosed);
             }
         }
 
