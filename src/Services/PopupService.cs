@@ -3,7 +3,6 @@ using Microsoft.Practices.Prism.Regions;
 using System.Windows;
 using System.Reflection;
 using System;
-using System.Linq;
 
 namespace DotNet.Common.Services
 {
@@ -60,8 +59,8 @@ namespace DotNet.Common.Services
         }
 
         /// <summary>
-        /// Closes every tracked window, then drops those that closed; a singleton only hides and
-        /// stays tracked for reuse.
+        /// Closes every tracked window; each leaves the list as it closes, while a singleton only
+        /// hides and stays tracked for reuse.
         /// </summary>
         public static void ClosePopup(this IRegionManager regionManager)
         {
@@ -72,7 +71,6 @@ namespace DotNet.Common.Services
                     if (aliveWindow != null)
                         aliveWindow.Close();
                 }
-                viewAliveService.AliveWindowList.RemoveAll(aliveWindow => aliveWindow == null || aliveWindow.IsClosed);
             }
         }
 
